@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SanguoSeasonUpdater
+{
+    public class Form1 : Form
+    {
+    }
+}
