@@ -15,7 +15,7 @@ namespace SanguoSeasonUpdater
         {
             // Registered first so that failures in the instance check or while building the form
             // are also logged and reported.
-            AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionEventHandler;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             if (VMHelper.QuickMode || VMHelper.SingleInstance)
             {
                 Process oldProcess = RunningProcess.GetRunningProcess();
@@ -34,7 +34,7 @@ namespace SanguoSeasonUpdater
             Application.Run(new Form1());
         }
 
-        private static void UnhandledExceptionEventHandler(object sender, UnhandledExceptionEventArgs e)
+        private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             LogManager.WriteLog(LogType.Error, "異常:" + e.ExceptionObject, true);
             // The exception text is URL-encoded so that it fits into the query string.
